@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using System.Windows.Forms.Calendar;
 using MySql.Data.MySqlClient;
 using Dalritor.Data;
 using Dalritor.Theme;

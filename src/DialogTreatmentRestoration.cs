@@ -169,7 +169,7 @@ namespace Dalritor
             // The placeholder at index 0 is not an Anesthesia, so choosing it yields a null
             // anesthesiaId. No anesthesia procedure is then recorded, even with the checkbox
             // ticked.
-            anesthesiaComboBox.Items.Add(Resources.not_applicable);
+            anesthesiaComboBox.Items.Add(Properties.Resources.not_applicable);
 
             using (MySqlConnection connection = Database.Connection)
 
@@ -339,7 +339,7 @@ namespace Dalritor
             {
                 if (dentalElement.Surfaces == 0 && materialListBox.SelectedItem == null)
                 {
-                    Error(Resources.restoration_no_surfaces_selected);
+                    Error(Properties.Resources.restoration_no_surfaces_selected);
                 }
                 else if (materialListBox.SelectedItem == null)
                 {

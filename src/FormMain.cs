@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using System.Windows.Forms.Calendar;
 
 namespace Dalritor
 {

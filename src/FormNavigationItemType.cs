@@ -1,0 +1,8 @@
+namespace Dalritor
+{
+    public enum FormNavigationItemType
+    {
+        Page,
+        Action
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dalritor
+{
+    public interface IService
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dalritor.Plugins.Claims
+{
+    public class ClaimPatient
+    {
+        public int Id { get; set; }
+    }
+}
