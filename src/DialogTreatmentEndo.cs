@@ -920,7 +920,7 @@ namespace Dalritor
 
             if (chkE40.Checked)
             {
-                this.CreatePatientProcedure("E41", this.Element, 1, null, null, 0, "", "", "", "", 0.0M, 0.0M, 0, "", 0);
+                this.CreatePatientProcedure("E40", this.Element, 1, null, null, 0, "", "", "", "", 0.0M, 0.0M, 0, "", 0);
             }
 
             if (chkE42.Checked)

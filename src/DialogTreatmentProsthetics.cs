@@ -906,6 +906,7 @@ namespace Dalritor
          this.prostheticsTabControl.Name = "prostheticsTabControl";
          this.prostheticsTabControl.SelectedIndex = 0;
          this.prostheticsTabControl.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+         this.prostheticsTabControl.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.prostheticsTabControl_DrawItem);
          // 
          // generalTabPage
          // 

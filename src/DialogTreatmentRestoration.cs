@@ -287,8 +287,8 @@ namespace Dalritor
 
             if (anesthesiaCheckBox.Checked && anesthesiaId.HasValue)
             {
-                // The surface-anesthesia checkbox chooses between the two anesthesia codes.
-                CreatePatientProcedure(surfaceAnesthesiaCheckBox.Checked ? "A10" : "A15", Element, 1, anesthesiaId: anesthesiaId);
+                // The surface-anesthesia checkbox chooses surface anesthesia (A15) over A10.
+                CreatePatientProcedure(surfaceAnesthesiaCheckBox.Checked ? "A15" : "A10", Element, 1, anesthesiaId: anesthesiaId);
             }
             if (polishCheckBox.Checked)
             {
