@@ -19,7 +19,7 @@ namespace Dalritor
         /// </summary>
         public static Version NewerVersion()
         {
-            var address = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory), Address);
+            var address = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/"), Address);
             using (var client = new WebClient())
             {
                 var published = Version.Parse(client.DownloadString(address).Trim());

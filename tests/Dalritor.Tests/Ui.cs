@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Dalritor.Data;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +34,9 @@ namespace Dalritor.Tests
 
         public static void Check(object form, string field, bool value = true) => Get<CheckBox>(form, field).Checked = value;
 
+        /// <summary>
+        /// Runs a handler or method; an event handler without arguments gets (form, EventArgs.Empty).
+        /// </summary>
         public static object Click(object form, string handler, params object[] args)
         {
             for (var type = form.GetType(); type != null; type = type.BaseType)
@@ -38,6 +46,79 @@ namespace Dalritor.Tests
                     return method.Invoke(form, method.GetParameters().Length == 2 && args.Length == 0 ? new object[] { form, EventArgs.Empty } : args);
             }
             throw new ArgumentException(handler);
+        }
+
+        public static void Await(Task task)
+        {
+            while (!task.IsCompleted)
+                Application.DoEvents();
+            task.GetAwaiter().GetResult();
+        }
+
+        /// <summary>
+        /// Runs the action while closing every message box it opens; returns their captions.
+        /// </summary>
+        public static List<string> WithMessageBoxes(Action action)
+        {
+            var captions = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        captions.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return captions;
+        }
+    }
+
+    /// <summary>
+    /// The test database, made from the schema by test.sh.
+    /// </summary>
+    internal static class Db
+    {
+        public const int AdministratorId = 1;
+
+        public static User SignInAdministrator() => Program.User = new User(AdministratorId, "Administrator", "", true, true, true, "admin");
+
+        public static object Scalar(string sql, params object[] values)
+        {
+            using (var connection = Database.Connection)
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = sql;
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("?p" + i, values[i]);
+                var result = command.ExecuteScalar();
+                return command.LastInsertedId > 0 ? (int)command.LastInsertedId : result;
+            }
+        }
+
+        public static int Patient(string name) =>
+            (int)Scalar("INSERT INTO `patients` (`gender`, `display_name`, `address_line1`, `postal_code`, `city`, `country_id`) VALUES (1, ?p0, 'Kerkstraat 1', '1011 AB', 'Amsterdam', 1)", name);
+
+        /// <summary>
+        /// The codes booked for the patient, in booking order, with each quantity as "E78x2".
+        /// </summary>
+        public static List<string> Codes(int patientId)
+        {
+            var codes = new List<string>();
+            using (var connection = Database.Connection)
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = "SELECT pr.`code`, pp.`quantity` FROM `patient_procedures` pp JOIN `procedures` pr ON pr.`id` = pp.`procedure_id` WHERE pp.`patient_id` = ?p ORDER BY pp.`id`";
+                command.Parameters.AddWithValue("?p", patientId);
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                        codes.Add((string)reader["code"] + ((int)reader["quantity"] > 1 ? "x" + reader["quantity"] : ""));
+            }
+            return codes;
         }
     }
 }
