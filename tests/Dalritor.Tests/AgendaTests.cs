@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dalritor.Tests
+{
+    public class AgendaTests
+    {
+        private class Booking : DialogAppointment
+        {
+            public string Message;
+            protected override void Error(string message, Control control = null) => Message = message;
+        }
+
+        [Fact]
+        public void BookingIsStoredReadBackAndEditedInPlace()
+        {
+            int patientId = Db.Patient("Agenda Patient");
+            var day = new DateTime(2027, 3, 15);
+            int appointmentId;
+            using (var dialog = new Booking())
+            {
+                dialog.Date = day;
+                dialog.PatientId = patientId;
+                dialog.UserId = Db.AdministratorId;
+                dialog.Time = new TimeSpan(9, 30, 0);
+                dialog.Duration = 20;
+                dialog.Notes = "  Check the crown ";
+                Ui.Click(dialog, "acceptButton_Click");
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                appointmentId = AppointmentBookForm.SaveAppointment(dialog, 0);
+            }
+            Assert.Equal(570, Db.Scalar("SELECT `start` FROM `appointments` WHERE `id` = ?p0", appointmentId));
+
+            using (var dialog = new Booking())
+            {
+                dialog.LoadAppointment(appointmentId);
+                Assert.Equal(day, dialog.Date);
+                Assert.Equal(new TimeSpan(9, 30, 0), dialog.Time);
+                Assert.Equal(20, dialog.Duration);
+                Assert.Equal(patientId, dialog.PatientId);
+                Assert.Equal(Db.AdministratorId, dialog.UserId);
+                Assert.Equal("Check the crown", dialog.Notes);
+                Assert.Contains("Agenda Patient", Ui.Get<TextBox>(dialog, "addressLabel").Text);
+
+                dialog.Time = new TimeSpan(10, 0, 0);
+                Assert.Equal(appointmentId, AppointmentBookForm.SaveAppointment(dialog, appointmentId));
+            }
+            Assert.Equal(600, Db.Scalar("SELECT `start` FROM `appointments` WHERE `id` = ?p0", appointmentId));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM `appointments` WHERE `patient_id` = ?p0", patientId));
+        }
+
+        [Fact]
+        public void AcceptRefusesWithoutProviderOrCategory()
+        {
+            using (var dialog = new Booking())
+            {
+                Ui.Click(dialog, "acceptButton_Click");
+                Assert.Equal(Strings.no_provider_selected, dialog.Message);
+
+                dialog.UserId = Db.AdministratorId;
+                Ui.Get<ComboBox>(dialog, "categoryComboBox").SelectedIndex = -1;
+                Ui.Click(dialog, "acceptButton_Click");
+                Assert.Equal(Strings.no_appointment_category_selected, dialog.Message);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void AgendaShowsTheDaysAppointmentsAndTheDoubleAgendaFollowsThePreference()
+        {
+            Db.SignInAdministrator();
+            int patientId = Db.Patient("Today Patient");
+            Db.Scalar("INSERT INTO `appointments` (`appointment_category_id`, `patient_id`, `user_id`, `date`, `start`, `duration`, `notes`) VALUES (1, ?p0, 1, CURDATE(), 555, 15, '')", patientId);
+            try
+            {
+                Preferences.Set("clinic.multiple.agenda", false);
+                using (var main = MainWindowTests.ShowMain())
+                {
+                    var agenda = Application.OpenForms.OfType<AppointmentBookForm>().Single();
+                    Assert.IsNotType<DoubleAgendaForm>(agenda);
+                    var rows = Ui.Get<ListView[]>(agenda, "agendaListViews")[0].Items.Cast<ListViewItem>();
+                    Assert.Contains(rows, row => row.SubItems[0].Text == "09:15" && row.SubItems[2].Text == "Today Patient");
+                }
+                Preferences.Set("clinic.multiple.agenda", true);
+                using (var main = MainWindowTests.ShowMain())
+                    Assert.IsType<DoubleAgendaForm>(Application.OpenForms.OfType<AppointmentBookForm>().Single());
+            }
+            finally
+            {
+                Preferences.Set("clinic.multiple.agenda", false);
+            }
+        }
+    }
+}
