@@ -24,7 +24,11 @@ namespace Dalritor.Tests
         public void TitleAndRailFollowTheSignedInUser()
         {
             Db.SignInAdministrator();
-            Preferences.Set("clinic.name", "Smile Clinic");
+            using (var settings = new DialogSettings())
+            {
+                Ui.Set(settings, "clinicNameTextBox", "Smile Clinic");
+                Ui.Click(settings, "acceptButton_Click");
+            }
             using (var form = ShowMain())
             {
                 Assert.StartsWith("Logged in as: Administrator, Smile Clinic", form.Text);
