@@ -311,8 +311,28 @@ namespace Dalritor
             }
         }
 
+        /// <summary>
+        /// Shows the saved date, description and amount of the row's procedure, and the total
+        /// that follows.
+        /// </summary>
         private void UpdateRow(int rowIndex, DataRowView dataRowView)
         {
+            using (var connection = Database.Connection)
+            using (var command = connection.CreateCommand())
+            {
+                command.CommandText = "SELECT `date_performed`, `description`, `total_price` FROM `patient_procedures` WHERE `id` = ?patientProcedureId";
+                command.Parameters.Add("?patientProcedureId", MySqlDbType.Int32).Value = (int)dataRowView["id"];
+                using (var reader = command.ExecuteReader())
+                {
+                    if (!reader.Read())
+                        return;
+                    dataRowView["date"] = reader["date_performed"];
+                    dataRowView["description"] = reader["description"];
+                    dataRowView["amount"] = reader["total_price"];
+                }
+            }
+            dataRowView.EndEdit();
+            unfinishedCheckBox_CheckedChanged(this, EventArgs.Empty);
         }
 
         private void proceduresDataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
