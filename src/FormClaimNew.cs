@@ -91,6 +91,10 @@ namespace Dalritor
                 return;
             proceduresTable.EndLoadData();
             proceduresBindingSource.DataSource = proceduresTable;
+            // Mono's grid binds its columns only when its own DataSource is set, not when the
+            // binding source gets a list, so it is set again here.
+            proceduresDataGridView.DataSource = null;
+            proceduresDataGridView.DataSource = proceduresBindingSource;
             // Applies the current filter and total to the new table, which the designer-set filter
             // alone would not total.
             unfinishedCheckBox_CheckedChanged(this, EventArgs.Empty);
