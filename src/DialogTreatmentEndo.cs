@@ -969,7 +969,7 @@ namespace Dalritor
                             cost = 0.0M;
                         }
 
-                        this.CreatePatientProcedure("E97", this.Element, 1, null, null, 0, "", "", "", "", 0.0M, cost, 0, "", 0);
+                        this.CreatePatientProcedure("E97", this.Element, count, null, null, 0, "", "", "", "", 0.0M, cost, 0, "", 0);
                     }
                 }
             }

@@ -37,7 +37,7 @@ namespace Dalritor.Tests
         }
 
         [Fact]
-        public void RestorationBooksTheMaterialsCodeForTheClickedSurfacesAndTheXrays()
+        public void RestorationBooksTheMaterialsCodeForTheClickedSurfacesWithXraysAndAnesthesia()
         {
             int patientId = NewPatient();
             using (var dialog = new Restoration(patientId))
@@ -46,12 +46,15 @@ namespace Dalritor.Tests
                 ClickAt(tooth, tooth.Width / 2, (tooth.Height - 26) / 2);
                 ClickAt(tooth, 12, (tooth.Height - 26) / 2);
                 Ui.Set(dialog, "xrayTextBox", "1");
+                Ui.Check(dialog, "anesthesiaCheckBox");
+                Ui.Get<ComboBox>(dialog, "anesthesiaComboBox").SelectedIndex = 1;
+                Ui.Check(dialog, "surfaceAnesthesiaCheckBox");
                 Ui.Click(dialog, "acceptButton_Click");
 
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                Assert.Equal(2, dialog.Procedures.Count);
+                Assert.Equal(3, dialog.Procedures.Count);
             }
-            Assert.Equal(new[] { "X10", "V92" }, Db.Codes(patientId));
+            Assert.Equal(new[] { "X10", "A15", "V92" }, Db.Codes(patientId));
             Assert.Equal("OD", Db.Scalar("SELECT `surface` FROM `patient_procedures` WHERE `patient_id` = ?p0 AND `element` = 16 ORDER BY `id` DESC LIMIT 1", patientId));
         }
 
@@ -93,10 +96,11 @@ namespace Dalritor.Tests
                 Ui.Check(dialog, "initialTreatmentCheckBox");
                 Ui.Check(dialog, "E53");
                 Ui.Set(dialog, "E53TextBox", "2");
+                Ui.Check(dialog, "chkE40");
                 Ui.Click(dialog, "acceptButton_Click");
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }
-            Assert.Equal(new[] { "E77", "E78x2", "E53x2" }, Db.Codes(patientId));
+            Assert.Equal(new[] { "E77", "E78x2", "E53x2", "E40" }, Db.Codes(patientId));
 
             var endo = PatientEndo.Load(patientId, 36);
             Assert.Equal(3, endo.CanalCount);
@@ -124,7 +128,7 @@ namespace Dalritor.Tests
         }
 
         [Fact]
-        public void EndoBleachingBooksE90InsteadOfE95AndNothingForE90Alone()
+        public void EndoBleachingBooksE90InsteadOfE95NothingForE90AloneAndE97PerJaw()
         {
             int patientId = NewPatient();
             foreach (var (e95, e90) in new[] { (true, false), (true, true), (false, true) })
@@ -136,7 +140,15 @@ namespace Dalritor.Tests
                     Ui.Click(dialog, "acceptButton_Click");
                 }
             }
-            Assert.Equal(new[] { "E95", "E90" }, Db.Codes(patientId));
+            using (var dialog = new DialogTreatmentEndo(patientId, null, null, 11, false))
+            {
+                Ui.Check(dialog, "chkE97");
+                Ui.Set(dialog, "txtE97", "2");
+                Ui.Set(dialog, "txtE97Cost", "15.00");
+                Ui.Click(dialog, "acceptButton_Click");
+            }
+            Assert.Equal(new[] { "E95", "E90", "E97x2" }, Db.Codes(patientId));
+            Assert.Equal(195m, Db.Scalar("SELECT `total_price` FROM `patient_procedures` WHERE `patient_id` = ?p0 ORDER BY `id` DESC LIMIT 1", patientId));
         }
 
         [Fact]
