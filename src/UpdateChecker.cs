@@ -2,13 +2,14 @@ using System;
 using System.Configuration;
 using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Dalritor
 {
     /// <summary>
     /// Compares the running version with the one published at the "UpdateAddress" of the app's
-    /// config (a relative address is read beside the program).
+    /// config (a relative address is read beside the program): the first version number there.
     /// </summary>
     public static class UpdateChecker
     {
@@ -22,7 +23,7 @@ namespace Dalritor
             var address = new Uri(new Uri(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/"), Address);
             using (var client = new WebClient())
             {
-                var published = Version.Parse(client.DownloadString(address).Trim());
+                var published = Version.Parse(Regex.Match(client.DownloadString(address), @"\d+(\.\d+)+").Value);
                 return published > Assembly.GetExecutingAssembly().GetName().Version ? published : null;
             }
         }
