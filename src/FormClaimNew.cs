@@ -122,7 +122,7 @@ namespace Dalritor
             using (var connection = Database.Connection)
             using (var command = connection.CreateCommand())
             {
-                command.CommandText = "SELECT `user_id`, `patient_id`, `date_performed`, `quantity`, `total_price` FROM `patient_procedures` WHERE `id` = ?patientProcedureId";
+                command.CommandText = "SELECT `user_id`, `patient_id`, `date_performed`, `quantity`, `total_price` AS `price_total` FROM `patient_procedures` WHERE `id` = ?patientProcedureId";
                 command.Parameters.Add("?patientProcedureId", MySqlDbType.Int32).Value = patientProcedureId;
                 using (var reader = command.ExecuteReader())
                     if (reader.Read())
@@ -136,7 +136,7 @@ namespace Dalritor
                                 Date = (DateTime)reader["date_performed"],
                                 PatientId = (int)reader["patient_id"],
                                 Quantity = (int)reader["quantity"],
-                                Amount = (decimal)reader["total_price"],
+                                Amount = (decimal)reader["price_total"],
                             };
             }
             return null;
