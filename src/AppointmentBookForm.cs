@@ -82,7 +82,7 @@ namespace Dalritor
 
         /// <summary>
         /// Fills each agenda with the shown day's appointments in time order; an agenda with a
-        /// provider choice shows that provider's only.
+        /// provider choice shows that provider's only, and none while no provider is chosen.
         /// </summary>
         private void LoadAppointments()
         {
@@ -99,10 +99,10 @@ namespace Dalritor
                         LEFT JOIN `patients` p ON p.`id` = a.`patient_id`
                         LEFT JOIN `users` u ON u.`id` = a.`user_id`
                         LEFT JOIN `appointment_categories` c ON c.`id` = a.`appointment_category_id`
-                        WHERE a.`date` = ?date AND (?providerId = 0 OR a.`user_id` = ?providerId)
+                        WHERE a.`date` = ?date AND (?providerId IS NULL OR a.`user_id` = ?providerId)
                         ORDER BY a.`start`";
                     command.Parameters.Add("?date", MySqlDbType.Date).Value = dateTimePicker.Value.Date;
-                    command.Parameters.Add("?providerId", MySqlDbType.Int32).Value = providerComboBoxes[i] == null ? 0 : ProviderId(i);
+                    command.Parameters.Add("?providerId", MySqlDbType.Int32).Value = providerComboBoxes[i] == null ? (object)DBNull.Value : ProviderId(i);
                     using (var reader = command.ExecuteReader())
                     {
                         while (reader.Read())
@@ -124,6 +124,15 @@ namespace Dalritor
                 }
                 listView.EndUpdate();
             }
+        }
+
+        /// <summary>
+        /// Reloads the shown day's appointments and repaints.
+        /// </summary>
+        public override void Refresh()
+        {
+            LoadAppointments();
+            base.Refresh();
         }
 
         /// <summary>

@@ -22,9 +22,13 @@ namespace Dalritor
 
         public int PatientId => patientsListView.SelectedItems.Count > 0 ? (int)patientsListView.SelectedItems[0].Tag : 0;
 
-        public DialogPatientSearch()
+        /// <summary>
+        /// A name given here is searched for at once.
+        /// </summary>
+        public DialogPatientSearch(string name = "")
         {
             InitializeComponent();
+            nameTextBox.Text = name;
         }
 
         private void Search()

@@ -502,26 +502,31 @@ namespace Dalritor
             // 
             resources.ApplyResources(this.canal5NameTextBox, "canal5NameTextBox");
             this.canal5NameTextBox.Name = "canal5NameTextBox";
+            this.canal5NameTextBox.TextChanged += new System.EventHandler(this.canalNameTextBox_TextChanged);
             // 
             // canal4NameTextBox
             // 
             resources.ApplyResources(this.canal4NameTextBox, "canal4NameTextBox");
             this.canal4NameTextBox.Name = "canal4NameTextBox";
+            this.canal4NameTextBox.TextChanged += new System.EventHandler(this.canalNameTextBox_TextChanged);
             // 
             // canal3NameTextBox
             // 
             resources.ApplyResources(this.canal3NameTextBox, "canal3NameTextBox");
             this.canal3NameTextBox.Name = "canal3NameTextBox";
+            this.canal3NameTextBox.TextChanged += new System.EventHandler(this.canalNameTextBox_TextChanged);
             // 
             // canal2NameTextBox
             // 
             resources.ApplyResources(this.canal2NameTextBox, "canal2NameTextBox");
             this.canal2NameTextBox.Name = "canal2NameTextBox";
+            this.canal2NameTextBox.TextChanged += new System.EventHandler(this.canalNameTextBox_TextChanged);
             // 
             // canal1NameTextBox
             // 
             resources.ApplyResources(this.canal1NameTextBox, "canal1NameTextBox");
             this.canal1NameTextBox.Name = "canal1NameTextBox";
+            this.canal1NameTextBox.TextChanged += new System.EventHandler(this.canalNameTextBox_TextChanged);
             // 
             // canalsLabel
             // 

@@ -1054,6 +1054,18 @@ namespace Dalritor
         }
 
         /// <summary>
+        /// The Treatment tab shows the canal names typed on the Start tab.
+        /// </summary>
+        private void canalNameTextBox_TextChanged(object sender, EventArgs e)
+        {
+            canal1NameTextBox2.Text = canal1NameTextBox.Text;
+            canal2NameTextBox2.Text = canal2NameTextBox.Text;
+            canal3NameTextBox2.Text = canal3NameTextBox.Text;
+            canal4NameTextBox2.Text = canal4NameTextBox.Text;
+            canal5NameTextBox2.Text = canal5NameTextBox.Text;
+        }
+
+        /// <summary>
         /// Index n enables the read-only name boxes for canals 2 to n+1, the same as on the first
         /// tab.
         /// </summary>

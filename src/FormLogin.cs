@@ -31,7 +31,7 @@ namespace Dalritor
             using (var connection = Database.Connection)
             using (var command = connection.CreateCommand())
             {
-                command.CommandText = "SELECT `id`, `name`, `username`, `provider`, `administrator` FROM `users` WHERE `username` = ?username AND `password` = ?password AND `active` = 1";
+                command.CommandText = "SELECT `id`, `name`, `username`, `provider`, `administrator` FROM `users` WHERE `username` = ?username AND BINARY `password` = ?password AND `active` = 1";
                 command.Parameters.Add("?username", MySqlDbType.VarChar).Value = userName;
                 command.Parameters.Add("?password", MySqlDbType.VarChar).Value = password;
                 using (var reader = command.ExecuteReader())

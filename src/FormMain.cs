@@ -195,7 +195,7 @@ namespace Dalritor
         }
 
         // ------- global search: patient search is the canonical universal search -------
-        private void RunGlobalSearch() => OpenPatientSearch();
+        private void RunGlobalSearch() => OpenPatientSearch(topBar.SearchText);
 
         // -------- section commands (invoked by the NavRail click delegates) --------
         private void OpenAgenda()
@@ -205,14 +205,16 @@ namespace Dalritor
             else Open<AppointmentBookForm>("Agenda");
         }
 
+        private void OpenPatientSearch() => OpenPatientSearch("");
+
         /// <summary>
         /// Modal; a chart opens only when the dialog returns OK.
         /// </summary>
-        private void OpenPatientSearch()
+        private void OpenPatientSearch(string name)
         {
             // Patients opens the search dialog; the picked patient's chart is opened
             // through Program.DisplayTreatment().
-            using (DialogPatientSearch d = new DialogPatientSearch())
+            using (DialogPatientSearch d = new DialogPatientSearch(name))
             {
                 if (d.ShowDialog(this) == DialogResult.OK)
                     Program.DisplayTreatment(d.PatientId);

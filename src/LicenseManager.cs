@@ -27,17 +27,20 @@ namespace Dalritor
 
         /// <summary>
         /// Days left of the 30-day trial, counted from the first start (kept in the preferences);
-        /// never below 0.
+        /// from 0 to 30. Only a missing first start starts the trial; one that cannot be read
+        /// counts as an ended trial.
         /// </summary>
         public static int TrialDaysRemaining()
         {
-            string stored = Preferences.GetString("license.first_start", "");
-            if (!DateTime.TryParseExact(stored, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var firstStart))
+            string stored = Preferences.GetString("license.first_start", null);
+            if (stored == null)
             {
-                firstStart = DateTime.Today;
-                Preferences.Set("license.first_start", firstStart.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+                stored = DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                Preferences.Set("license.first_start", stored);
             }
-            return Math.Max(0, TrialDays - (DateTime.Today - firstStart).Days);
+            if (!DateTime.TryParseExact(stored, "yyyy-MM-dd", CultureInfo.InvariantCulture, DateTimeStyles.None, out var firstStart))
+                return 0;
+            return Math.Max(0, Math.Min(TrialDays, TrialDays - (DateTime.Today - firstStart).Days));
         }
     }
 }

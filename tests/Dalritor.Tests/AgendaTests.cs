@@ -82,10 +82,19 @@ namespace Dalritor.Tests
                     Assert.IsNotType<DoubleAgendaForm>(agenda);
                     var rows = Ui.Get<ListView[]>(agenda, "agendaListViews")[0].Items.Cast<ListViewItem>();
                     Assert.Contains(rows, row => row.SubItems[0].Text == "09:15" && row.SubItems[2].Text == "Today Patient");
+                    Db.Scalar("INSERT INTO `appointments` (`appointment_category_id`, `patient_id`, `user_id`, `date`, `start`, `duration`, `notes`) VALUES (1, ?p0, 1, CURDATE(), 1000, 15, '')", patientId);
+                    Ui.Click(main, "OpenAgenda", new object[0]);
+                    Assert.Contains(Ui.Get<ListView[]>(agenda, "agendaListViews")[0].Items.Cast<ListViewItem>(), row => row.SubItems[0].Text == "16:40");
                 }
                 Preferences.Set("clinic.multiple.agenda", true);
                 using (var main = MainWindowTests.ShowMain())
-                    Assert.IsType<DoubleAgendaForm>(Application.OpenForms.OfType<AppointmentBookForm>().Single());
+                {
+                    var agenda = Application.OpenForms.OfType<DoubleAgendaForm>().Single();
+                    Ui.Get<ComboBox[]>(agenda, "providerComboBoxes")[1].SelectedIndex = -1;
+                    var agendas = Ui.Get<ListView[]>(agenda, "agendaListViews");
+                    Assert.NotEmpty(agendas[0].Items);
+                    Assert.Empty(agendas[1].Items);
+                }
             }
             finally
             {

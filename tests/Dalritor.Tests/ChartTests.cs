@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using Dalritor.Theme.Controls;
 using Xunit;
 
 namespace Dalritor.Tests
@@ -29,6 +30,13 @@ namespace Dalritor.Tests
                 list.Items[0].Selected = true;
                 Assert.True(accept.Enabled);
                 Assert.Equal(id, dialog.PatientId);
+            }
+            Db.SignInAdministrator();
+            using (var main = MainWindowTests.ShowMain())
+            {
+                main.Controls.OfType<TopContextBar>().Single().Controls.OfType<TextBox>().Single().Text = "zwanen";
+                var listed = Ui.WithForms(() => Ui.Click(main, "RunGlobalSearch", new object[0]), f => f is DialogPatientSearch, f => Ui.Get<ListView>(f, "patientsListView").Items.Count);
+                Assert.Equal(new[] { 1 }, listed);
             }
         }
 

@@ -95,6 +95,10 @@ namespace Dalritor.Tests
                 using (var dialog = new DialogPatientProcedure())
                 {
                     dialog.PatientProcedureId = firstDone;
+                    Ui.Set(dialog, "amountTextBox", "abc");
+                    Assert.Equal(new[] { "Error" }, Ui.WithMessageBoxes(() => Ui.Click(dialog, "acceptButton_Click")));
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                    Assert.Equal(16.50m, Db.Scalar("SELECT `total_price` FROM `patient_procedures` WHERE `id` = ?p0", firstDone));
                     Ui.Set(dialog, "amountTextBox", "20.00");
                     Ui.Set(dialog, "descriptionTextBox", "Bitewing");
                     Ui.Click(dialog, "acceptButton_Click");

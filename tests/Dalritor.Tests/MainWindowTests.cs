@@ -29,8 +29,14 @@ namespace Dalritor.Tests
                 Ui.Set(settings, "clinicNameTextBox", "Smile Clinic");
                 Ui.Click(settings, "acceptButton_Click");
             }
+            Preferences.Set("license.first_start", DateTime.Today.AddDays(170).ToString("yyyy-MM-dd"));
             using (var form = ShowMain())
             {
+                var rail = form.Controls.OfType<NavRail>().Single();
+                rail.Compact = true;
+                var chip = rail.Controls.OfType<Label>().Single();
+                Assert.True(chip.Visible);
+                Assert.Contains("Trial — 30 days remaining", chip.Text);
                 Assert.StartsWith("Logged in as: Administrator, Smile Clinic", form.Text);
                 Assert.True(RailShows(form, "financial"));
                 Assert.True(RailShows(form, "management"));
@@ -47,6 +53,8 @@ namespace Dalritor.Tests
                 Assert.False(RailShows(form, "management"));
                 Assert.False(RailShows(form, "settings"));
             }
+            Preferences.Set("license.first_start", "soon");
+            Assert.Equal(0, LicenseManager.TrialDaysRemaining());
         }
 
         private class Service : IService

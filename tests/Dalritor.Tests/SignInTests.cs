@@ -26,14 +26,17 @@ namespace Dalritor.Tests
             Assert.True(Program.User.Administrator);
         }
 
-        [Fact]
-        public void WrongPasswordShowsAnErrorAndKeepsTheDialogOpen()
+        [Theory]
+        [InlineData("wrong")]
+        [InlineData("ADMIN")]
+        [InlineData("admin  ")]
+        public void WrongPasswordShowsAnErrorAndKeepsTheDialogOpen(string password)
         {
             Program.User = null;
             using (var form = new Login())
             {
                 Ui.Set(form, "userNameTextBox", "admin");
-                Ui.Set(form, "passwordTextBox", "wrong");
+                Ui.Set(form, "passwordTextBox", password);
                 Ui.Click(form, "acceptButton_Click");
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 Assert.NotNull(form.Message);

@@ -91,6 +91,7 @@ namespace Dalritor.Tests
                 Ui.Set(dialog, "canal1NameTextBox", "mb");
                 Ui.Set(dialog, "canal2NameTextBox", "ml");
                 Ui.Set(dialog, "canal3NameTextBox", "d");
+                Assert.Equal("ml", Ui.Get<TextBox>(dialog, "canal2NameTextBox2").Text);
                 Ui.Set(dialog, "notesTextBox", "Calcified");
                 Ui.Get<RadioButton>(dialog, "pulpaVitalRadioButton").Checked = true;
                 Ui.Check(dialog, "initialTreatmentCheckBox");
@@ -108,7 +109,10 @@ namespace Dalritor.Tests
             Assert.Equal("ml", endo.Canal2Name);
             Assert.Equal("Calcified", endo.Notes);
             using (var dialog = new DialogTreatmentEndo(patientId, endo, null, 36, false))
+            {
                 Assert.Equal("d", Ui.Get<TextBox>(dialog, "canal3NameTextBox").Text);
+                Assert.Equal("d", Ui.Get<TextBox>(dialog, "canal3NameTextBox2").Text);
+            }
         }
 
         [Fact]

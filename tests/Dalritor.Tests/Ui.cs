@@ -58,23 +58,29 @@ namespace Dalritor.Tests
         /// <summary>
         /// Runs the action while closing every message box it opens; returns their captions.
         /// </summary>
-        public static List<string> WithMessageBoxes(Action action)
+        public static List<string> WithMessageBoxes(Action action) => WithForms(action, f => f.GetType().Name == "MessageBoxForm", f => f.Text);
+
+        /// <summary>
+        /// Runs the action while closing every form it opens that matches; returns what was read
+        /// of each before it closed.
+        /// </summary>
+        public static List<T> WithForms<T>(Action action, Func<Form, bool> match, Func<Form, T> read)
         {
-            var captions = new List<string>();
+            var results = new List<T>();
             using (var timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(match).ToList())
                     {
-                        captions.Add(box.Text);
-                        box.Close();
+                        results.Add(read(form));
+                        form.Close();
                     }
                 };
                 timer.Start();
                 action();
             }
-            return captions;
+            return results;
         }
     }
 

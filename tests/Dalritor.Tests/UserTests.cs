@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +27,8 @@ namespace Dalritor.Tests
             int id;
             using (var dialog = new UserDialog())
             {
+                foreach (var column in new[] { "name", "username", "password", "code", "specialization", "phone", "email", "address" })
+                    Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT CHARACTER_MAXIMUM_LENGTH FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'users' AND COLUMN_NAME = ?p0", column)), Ui.Get<TextBox>(dialog, column + "TextBox").MaxLength);
                 dialog.FullName = "Dr. Bakker";
                 dialog.UserName = "bakker";
                 dialog.Password = " secret ";

@@ -54,7 +54,6 @@ namespace Dalritor.Theme.Controls
                 Width = compact ? CompactWidth : WideWidth;
                 foreach (var button in buttons.Values)
                     button.Text = compact ? ((string)button.Tag).Substring(0, 1) : (string)button.Tag;
-                userChip.Visible = !compact;
             }
         }
 

@@ -16,6 +16,8 @@ namespace Dalritor.Theme.Controls
         /// </summary>
         public event EventHandler SearchActivated;
 
+        public string SearchText => searchTextBox.Text;
+
         public TopContextBar()
         {
             Dock = DockStyle.Top;
