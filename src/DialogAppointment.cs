@@ -252,6 +252,12 @@ namespace Dalritor
         {
             try
             {
+                // The previous patient's glyph and address are cleared first, so a patient that
+                // can't be read shows none of them.
+                addressLabel.Text = string.Empty;
+                genderPictureBox.Image?.Dispose();
+                genderPictureBox.Image = null;
+
                 using var conn = Database.Connection;
                 using var command = conn.CreateCommand();
                 command.CommandText = @"
@@ -262,8 +268,6 @@ namespace Dalritor
                 command.Parameters.Add("?patientId", MySqlDbType.Int32).Value = patientId;
 
                 using var reader = command.ExecuteReader();
-                // With no matching patient, or on error, the previous glyph and address remain
-                // shown.
                 if (!reader.Read()) return;
 
                 genderPictureBox.Image = RenderGenderGlyph((int)reader["gender"]);
@@ -274,9 +278,9 @@ namespace Dalritor
                                     (string)reader["city"] + "\r\n" +
                                     (string)reader["country"];
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignored
+                Error(ex.Message);
             }
         }
 
@@ -403,6 +407,8 @@ namespace Dalritor
             {
                 components.Dispose();
             }
+            if (disposing)
+                genderPictureBox?.Image?.Dispose();
             base.Dispose(disposing);
         }
 

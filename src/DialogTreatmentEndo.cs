@@ -1109,11 +1109,16 @@ namespace Dalritor
                 tabFont = new Font(tabFont, FontStyle.Bold);
             }
 
-            StringFormat sf = new StringFormat();
+            using StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
 
-            g.DrawString(tabPage.Text, tabFont, textBrush, tabRect, new StringFormat(sf));
+            g.DrawString(tabPage.Text, tabFont, textBrush, tabRect, sf);
+            // The bold font or the brush was made for this draw alone.
+            if (e.State == DrawItemState.Selected)
+                tabFont.Dispose();
+            else
+                textBrush.Dispose();
         }       
     }
 }

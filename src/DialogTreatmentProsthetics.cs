@@ -138,13 +138,13 @@ namespace Dalritor
 
       /// <summary>
       /// Validating handler for the technical cost boxes. Cancelling keeps focus in the box until
-      /// its text parses as a decimal in the current culture. An empty box also fails, so it must
-      /// hold a number before focus can leave.
+      /// its text parses as a decimal in the current culture. An empty box passes, as accepting
+      /// reads it as no cost.
       /// </summary>
       private void ValidateCurrency(object sender, System.ComponentModel.CancelEventArgs e)
       {
          TextBox sourceTextBox = sender as TextBox;
-         if (sender != null)
+         if (sender != null && sourceTextBox.Text.Length > 0)
          {
             decimal value;
             if (!decimal.TryParse(sourceTextBox.Text, out value))
@@ -760,10 +760,15 @@ namespace Dalritor
          {
             tabFont = new Font(tabFont, FontStyle.Bold);
          }
-         StringFormat sf = new StringFormat();
+         using StringFormat sf = new StringFormat();
          sf.Alignment = StringAlignment.Center;
          sf.LineAlignment = StringAlignment.Center;
-         g.DrawString(tp.Text, tabFont, foregroundBrush, tabArea, new StringFormat(sf));
+         g.DrawString(tp.Text, tabFont, foregroundBrush, tabArea, sf);
+         // The bold font or the brush was made for this draw alone.
+         if (e.State == DrawItemState.Selected)
+            tabFont.Dispose();
+         else
+            foregroundBrush.Dispose();
       }
 
       /// <summary>

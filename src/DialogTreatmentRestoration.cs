@@ -337,7 +337,7 @@ namespace Dalritor
             // open, because the accept button's DialogResult is None.
             if (Procedures.Count == 0)
             {
-                if (dentalElement.Surfaces == 0 && materialListBox.SelectedItem == null)
+                if (dentalElement.Surfaces == 0 && (materialListBox.SelectedItem == null || surfacesComboBox.SelectedIndex == -1))
                 {
                     Error(Properties.Resources.restoration_no_surfaces_selected);
                 }

@@ -111,7 +111,10 @@ public class DialogUser : FormBaseEx
                 }
             }
         }
-        catch { }
+        catch (Exception ex)
+        {
+            Error(ex.Message);
+        }
 
         // The first group is preselected, so some group is always chosen when any exist.
         if (userGroupComboBox.Items.Count > 0)
@@ -262,18 +265,20 @@ public class DialogUser : FormBaseEx
         if (administratorCheckBox.Checked)
             return;
 
-        // If the database is unreachable, the exception is swallowed and the uncheck stands,
-        // except for the self check, which is also skipped.
+        // The self check runs before any database call, so it still applies when the database is
+        // unreachable; otherwise the exception is swallowed and the uncheck stands.
+        if (UserId == Program.User.Id)
+        {
+            Error(Strings.user_unable_to_demote_self, administratorCheckBox);
+            administratorCheckBox.Checked = true;
+            return;
+        }
+
         try
         {
             using (MySqlConnection connection = Database.Connection)
             {
-                if (UserId == Program.User.Id)
-                {
-                    Error(Strings.user_unable_to_demote_self, administratorCheckBox);
-                    administratorCheckBox.Checked = true;
-                }
-                else if (IsActive(connection) && IsAdministrator(connection) && IsOnlyAdministrator(connection))
+                if (IsActive(connection) && IsAdministrator(connection) && IsOnlyAdministrator(connection))
                 {
                     Error(Strings.user_unable_to_demote, administratorCheckBox);
                     administratorCheckBox.Checked = true;

@@ -53,6 +53,12 @@ namespace Dalritor
             this.FormBorderStyle = FormBorderStyle.Sizable;
             this.MaximizeBox = true;
             this.MinimumSize = new Size(900, 540);
+            // Once sizable, the controls below the grid follow the bottom edge and the processor
+            // controls follow the right edge with their backdrop, painted anew on each resize.
+            this.ResizeRedraw = true;
+            unfinishedCheckBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            label1.Anchor = totalLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            claimProcessorLabel.Anchor = claimProcessorNameLabel.Anchor = claimProcessorImagePictureBox.Anchor = claimProcessorSettingsLinkLabel.Anchor = claimProcessorChangeLinkLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         }
 
 
@@ -143,15 +149,15 @@ namespace Dalritor
         }
 
         /// <summary>
-        /// Walks the table, not the binding source, so ticked rows hidden by the status filter are
-        /// still claimed. Groups procedures per patient; the same ClaimPatient instance is reused
+        /// Takes the ticked rows that the status filter shows, so open treatments hidden from view
+        /// are not claimed. Groups procedures per patient; the same ClaimPatient instance is reused
         /// as the key.
         /// </summary>
         private Dictionary<ClaimPatient, List<ClaimPatientProcedure>> PrepareClaims()
         {
             Dictionary<ClaimPatient, List<ClaimPatientProcedure>> data = new Dictionary<ClaimPatient, List<ClaimPatientProcedure>>();
             claimPatients.Clear();
-            foreach (DataRow claimRow in proceduresTable.Rows)
+            foreach (DataRow claimRow in proceduresTable.Select(proceduresBindingSource.Filter))
             {
                 if ((bool)claimRow["checked"])
                 {

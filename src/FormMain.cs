@@ -433,8 +433,10 @@ namespace Dalritor
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Runs on every closing attempt, also when another handler cancels the close.
-            ServiceManager.Stop();
+            // A close that an open window cancelled leaves the program running, and its services
+            // with it.
+            if (!e.Cancel)
+                ServiceManager.Stop();
         }
 
         #region Dispose

@@ -46,6 +46,11 @@ namespace Dalritor.Tests
 
                 dialog.Time = new TimeSpan(10, 0, 0);
                 Assert.Equal(appointmentId, AppointmentBookForm.SaveAppointment(dialog, appointmentId));
+
+                // A patient that can't be read leaves none of the previous patient shown.
+                dialog.PatientId = (int)Db.Scalar("INSERT INTO `patients` (`display_name`, `country_id`) VALUES ('No Country', 0)");
+                Assert.Equal("", Ui.Get<TextBox>(dialog, "addressLabel").Text);
+                Assert.Null(Ui.Get<PictureBox>(dialog, "genderPictureBox").Image);
             }
             Assert.Equal(600, Db.Scalar("SELECT `start` FROM `appointments` WHERE `id` = ?p0", appointmentId));
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM `appointments` WHERE `patient_id` = ?p0", patientId));

@@ -45,15 +45,21 @@ namespace Dalritor.Tests
 
         private static string Total(FormClaimNew form) => Ui.Get<Label>(form, "totalLabel").Text;
 
+        private static List<int> Claimed(FormClaimNew form) =>
+            ((Dictionary<ClaimPatient, List<ClaimPatientProcedure>>)Ui.Click(form, "PrepareClaims", new object[0])).Values.SelectMany(p => p).Select(p => p.Id).ToList();
+
         [Fact]
-        public void ListAndTotalTakeOpenTreatmentsOnlyWhenAsked()
+        public void ListTotalAndClaimsTakeOpenTreatmentsOnlyWhenAsked()
         {
+            Db.Scalar("UPDATE `patient_procedures` SET `date_performed` = CURDATE() WHERE `id` = ?p0", firstOpen);
             using (var form = Listed())
             {
                 Assert.Equal(new[] { firstDone, firstOpen, secondDone }, Ids(form));
                 Assert.Equal((16.50m + 180m).ToString("C"), Total(form));
+                Assert.Equal(new[] { firstDone, secondDone }, Claimed(form));
                 Ui.Check(form, "unfinishedCheckBox");
                 Assert.Equal((16.50m + 70m + 180m).ToString("C"), Total(form));
+                Assert.Equal(new[] { firstDone, firstOpen, secondDone }, Claimed(form));
             }
         }
 

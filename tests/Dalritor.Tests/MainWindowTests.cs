@@ -73,6 +73,12 @@ namespace Dalritor.Tests
             Plugin.AddFilter<List<IService>>("get_services", list => { list.Add(null); return list; });
             var form = ShowMain();
             Assert.Equal(1, service.Started);
+            var unsaved = new Form { MdiParent = form };
+            unsaved.FormClosing += (s, e) => e.Cancel = true;
+            unsaved.Show();
+            form.Close();
+            Assert.Equal(0, service.Stopped);
+            unsaved.Dispose();
             form.Close();
             Assert.Equal(1, service.Stopped);
         }

@@ -62,18 +62,20 @@ namespace Dalritor.Tests
         public void RestorationWithoutAFillingCodeExplainsWhatIsMissing()
         {
             int patientId = NewPatient();
+            Db.Scalar("INSERT INTO `materials` (`description`, `color`, `s1`, `s2`, `s3`, `s4`, `has_polish`, `order`) VALUES ('Temporary', '#FFFFFF', '', '', '', '', 0, 99)");
             using (var dialog = new Restoration(patientId))
             {
                 var materials = Ui.Get<ListBox>(dialog, "materialListBox");
-                Ui.Click(dialog, "acceptButton_Click");
-                Assert.Contains("no procedure code", dialog.Message);
-
-                materials.SelectedIndex = -1;
                 Ui.Click(dialog, "acceptButton_Click");
                 Assert.Equal(Properties.Resources.restoration_no_surfaces_selected, dialog.Message);
 
                 var tooth = Ui.Get<SlDentalElement>(dialog, "dentalElement");
                 ClickAt(tooth, tooth.Width / 2, (tooth.Height - 26) / 2);
+                materials.SelectedIndex = materials.Items.Count - 1;
+                Ui.Click(dialog, "acceptButton_Click");
+                Assert.Contains("no procedure code", dialog.Message);
+
+                materials.SelectedIndex = -1;
                 Ui.Click(dialog, "acceptButton_Click");
                 Assert.StartsWith("Select a filling material", dialog.Message);
                 Assert.Equal(DialogResult.None, dialog.DialogResult);
