@@ -51,7 +51,7 @@ namespace Dalritor
       private System.Windows.Forms.Label P18Label;
       private System.Windows.Forms.TextBox P18TextBox;
       private System.Windows.Forms.Label partialTechnicalCostLabel;
-      private System.Windows.Forms.TextBox partialTechnnicalCostTextBox;
+      private System.Windows.Forms.TextBox partialTechnicalCostTextBox;
       private System.Windows.Forms.TextBox P29_2TextBox;
       private System.Windows.Forms.TextBox P40_2TextBox;
       private System.Windows.Forms.Label P29_2Label;
@@ -63,13 +63,13 @@ namespace Dalritor
       private System.Windows.Forms.TextBox P40_3TextBox;
       private System.Windows.Forms.Label P29_3Label;
       private System.Windows.Forms.Label P40_3Label;
-      private System.Windows.Forms.GroupBox groupBox6;
+      private System.Windows.Forms.GroupBox frameExtraGroupBox;
       private System.Windows.Forms.CheckBox P33;
       private System.Windows.Forms.CheckBox P32;
       private System.Windows.Forms.CheckBox P31;
       private SlElementSelection frameElementSelection;
       private System.Windows.Forms.TabPage rebasingTabPage;
-      private System.Windows.Forms.TextBox rebastingTechnicalCostTextBox;
+      private System.Windows.Forms.TextBox rebasingTechnicalCostTextBox;
       private System.Windows.Forms.CheckBox P56;
       private System.Windows.Forms.GroupBox fullGroupBox;
       private System.Windows.Forms.CheckBox P54;
@@ -405,7 +405,7 @@ namespace Dalritor
             }
 
             decimal technicalCost;
-            if (!decimal.TryParse(partialTechnnicalCostTextBox.Text, out technicalCost))
+            if (!decimal.TryParse(partialTechnicalCostTextBox.Text, out technicalCost))
             {
                technicalCost = 0;
             }
@@ -478,7 +478,7 @@ namespace Dalritor
          }
 
          decimal repairCost;
-         if (!decimal.TryParse(rebastingTechnicalCostTextBox.Text, out repairCost))
+         if (!decimal.TryParse(rebasingTechnicalCostTextBox.Text, out repairCost))
          {
             repairCost = 0;
          }
@@ -824,7 +824,7 @@ namespace Dalritor
          this.P18Label = new System.Windows.Forms.Label();
          this.P18TextBox = new System.Windows.Forms.TextBox();
          this.partialTechnicalCostLabel = new System.Windows.Forms.Label();
-         this.partialTechnnicalCostTextBox = new System.Windows.Forms.TextBox();
+         this.partialTechnicalCostTextBox = new System.Windows.Forms.TextBox();
          this.P29_2TextBox = new System.Windows.Forms.TextBox();
          this.P40_2TextBox = new System.Windows.Forms.TextBox();
          this.P29_2Label = new System.Windows.Forms.Label();
@@ -836,7 +836,7 @@ namespace Dalritor
          this.P40_3TextBox = new System.Windows.Forms.TextBox();
          this.P29_3Label = new System.Windows.Forms.Label();
          this.P40_3Label = new System.Windows.Forms.Label();
-         this.groupBox6 = new System.Windows.Forms.GroupBox();
+         this.frameExtraGroupBox = new System.Windows.Forms.GroupBox();
          this.P33 = new System.Windows.Forms.CheckBox();
          this.P32 = new System.Windows.Forms.CheckBox();
          this.P31 = new System.Windows.Forms.CheckBox();
@@ -847,7 +847,7 @@ namespace Dalritor
          this.rebasingJawUpperCheckBox = new System.Windows.Forms.CheckBox();
          this.rebasingJawLowerCheckBox = new System.Windows.Forms.CheckBox();
          this.rebasingTechnicalCostLabel = new System.Windows.Forms.Label();
-         this.rebastingTechnicalCostTextBox = new System.Windows.Forms.TextBox();
+         this.rebasingTechnicalCostTextBox = new System.Windows.Forms.TextBox();
          this.P56 = new System.Windows.Forms.CheckBox();
          this.fullGroupBox = new System.Windows.Forms.GroupBox();
          this.P004 = new System.Windows.Forms.CheckBox();
@@ -887,7 +887,7 @@ namespace Dalritor
          this.partialTabPage.SuspendLayout();
          this.partialExtraGroupBox.SuspendLayout();
          this.frameTabPage.SuspendLayout();
-         this.groupBox6.SuspendLayout();
+         this.frameExtraGroupBox.SuspendLayout();
          this.rebasingTabPage.SuspendLayout();
          this.rebasingJawGroupBox.SuspendLayout();
          this.fullGroupBox.SuspendLayout();
@@ -1130,7 +1130,7 @@ namespace Dalritor
          this.partialTabPage.Controls.Add(this.P18Label);
          this.partialTabPage.Controls.Add(this.P18TextBox);
          this.partialTabPage.Controls.Add(this.partialTechnicalCostLabel);
-         this.partialTabPage.Controls.Add(this.partialTechnnicalCostTextBox);
+         this.partialTabPage.Controls.Add(this.partialTechnicalCostTextBox);
          this.partialTabPage.Controls.Add(this.P29_2TextBox);
          this.partialTabPage.Controls.Add(this.P40_2TextBox);
          this.partialTabPage.Controls.Add(this.P29_2Label);
@@ -1181,11 +1181,11 @@ namespace Dalritor
          resources.ApplyResources(this.partialTechnicalCostLabel, "partialTechnicalCostLabel");
          this.partialTechnicalCostLabel.Name = "partialTechnicalCostLabel";
          // 
-         // partialTechnnicalCostTextBox
+         // partialTechnicalCostTextBox
          // 
-         resources.ApplyResources(this.partialTechnnicalCostTextBox, "partialTechnnicalCostTextBox");
-         this.partialTechnnicalCostTextBox.Name = "partialTechnnicalCostTextBox";
-         this.partialTechnnicalCostTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCurrency);
+         resources.ApplyResources(this.partialTechnicalCostTextBox, "partialTechnicalCostTextBox");
+         this.partialTechnicalCostTextBox.Name = "partialTechnicalCostTextBox";
+         this.partialTechnicalCostTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCurrency);
          // 
          // P29_2TextBox
          // 
@@ -1218,7 +1218,7 @@ namespace Dalritor
          this.frameTabPage.Controls.Add(this.P40_3TextBox);
          this.frameTabPage.Controls.Add(this.P29_3Label);
          this.frameTabPage.Controls.Add(this.P40_3Label);
-         this.frameTabPage.Controls.Add(this.groupBox6);
+         this.frameTabPage.Controls.Add(this.frameExtraGroupBox);
          this.frameTabPage.Controls.Add(this.frameElementSelection);
          this.frameTabPage.Name = "frameTabPage";
          this.frameTabPage.UseVisualStyleBackColor = true;
@@ -1256,14 +1256,14 @@ namespace Dalritor
          resources.ApplyResources(this.P40_3Label, "P40_3Label");
          this.P40_3Label.Name = "P40_3Label";
          // 
-         // groupBox6
+         // frameExtraGroupBox
          // 
-         resources.ApplyResources(this.groupBox6, "groupBox6");
-         this.groupBox6.Controls.Add(this.P33);
-         this.groupBox6.Controls.Add(this.P32);
-         this.groupBox6.Controls.Add(this.P31);
-         this.groupBox6.Name = "groupBox6";
-         this.groupBox6.TabStop = false;
+         resources.ApplyResources(this.frameExtraGroupBox, "frameExtraGroupBox");
+         this.frameExtraGroupBox.Controls.Add(this.P33);
+         this.frameExtraGroupBox.Controls.Add(this.P32);
+         this.frameExtraGroupBox.Controls.Add(this.P31);
+         this.frameExtraGroupBox.Name = "frameExtraGroupBox";
+         this.frameExtraGroupBox.TabStop = false;
          // 
          // P33
          // 
@@ -1296,7 +1296,7 @@ namespace Dalritor
          this.rebasingTabPage.Controls.Add(this.C80);
          this.rebasingTabPage.Controls.Add(this.rebasingJawGroupBox);
          this.rebasingTabPage.Controls.Add(this.rebasingTechnicalCostLabel);
-         this.rebasingTabPage.Controls.Add(this.rebastingTechnicalCostTextBox);
+         this.rebasingTabPage.Controls.Add(this.rebasingTechnicalCostTextBox);
          this.rebasingTabPage.Controls.Add(this.P56);
          this.rebasingTabPage.Controls.Add(this.fullGroupBox);
          this.rebasingTabPage.Controls.Add(this.partialGroupBox);
@@ -1336,11 +1336,11 @@ namespace Dalritor
          resources.ApplyResources(this.rebasingTechnicalCostLabel, "rebasingTechnicalCostLabel");
          this.rebasingTechnicalCostLabel.Name = "rebasingTechnicalCostLabel";
          // 
-         // rebastingTechnicalCostTextBox
+         // rebasingTechnicalCostTextBox
          // 
-         resources.ApplyResources(this.rebastingTechnicalCostTextBox, "rebastingTechnicalCostTextBox");
-         this.rebastingTechnicalCostTextBox.Name = "rebastingTechnicalCostTextBox";
-         this.rebastingTechnicalCostTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCurrency);
+         resources.ApplyResources(this.rebasingTechnicalCostTextBox, "rebasingTechnicalCostTextBox");
+         this.rebasingTechnicalCostTextBox.Name = "rebasingTechnicalCostTextBox";
+         this.rebasingTechnicalCostTextBox.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCurrency);
          // 
          // P56
          // 
@@ -1585,8 +1585,8 @@ namespace Dalritor
          this.partialExtraGroupBox.PerformLayout();
          this.frameTabPage.ResumeLayout(false);
          this.frameTabPage.PerformLayout();
-         this.groupBox6.ResumeLayout(false);
-         this.groupBox6.PerformLayout();
+         this.frameExtraGroupBox.ResumeLayout(false);
+         this.frameExtraGroupBox.PerformLayout();
          this.rebasingTabPage.ResumeLayout(false);
          this.rebasingTabPage.PerformLayout();
          this.rebasingJawGroupBox.ResumeLayout(false);

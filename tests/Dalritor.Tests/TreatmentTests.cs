@@ -211,7 +211,7 @@ namespace Dalritor.Tests
                 Ui.Check(dialog, "P52");
                 Assert.False(Ui.Get<CheckBox>(dialog, "P001").Checked);
                 Ui.Check(dialog, "rebasingJawLowerCheckBox");
-                Ui.Set(dialog, "rebastingTechnicalCostTextBox", "25");
+                Ui.Set(dialog, "rebasingTechnicalCostTextBox", "25");
                 Ui.Check(dialog, "P56");
                 Ui.Click(dialog, "acceptButton_Click");
             }
