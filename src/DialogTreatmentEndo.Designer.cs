@@ -39,7 +39,7 @@ namespace Dalritor
             this.E77InfoLabel = new System.Windows.Forms.Label();
             this.initialTreatmentCheckBox = new System.Windows.Forms.CheckBox();
             this.treatmentGroupBox = new System.Windows.Forms.GroupBox();
-            this.treatmentFillingRadioButtion = new System.Windows.Forms.RadioButton();
+            this.treatmentFillingRadioButton = new System.Windows.Forms.RadioButton();
             this.treatmentFiledRadioButton = new System.Windows.Forms.RadioButton();
             this.treatmentExtractedRadioButton = new System.Windows.Forms.RadioButton();
             this.treatmentNoneRadioButton = new System.Windows.Forms.RadioButton();
@@ -309,18 +309,18 @@ namespace Dalritor
             // treatmentGroupBox
             // 
             resources.ApplyResources(this.treatmentGroupBox, "treatmentGroupBox");
-            this.treatmentGroupBox.Controls.Add(this.treatmentFillingRadioButtion);
+            this.treatmentGroupBox.Controls.Add(this.treatmentFillingRadioButton);
             this.treatmentGroupBox.Controls.Add(this.treatmentFiledRadioButton);
             this.treatmentGroupBox.Controls.Add(this.treatmentExtractedRadioButton);
             this.treatmentGroupBox.Controls.Add(this.treatmentNoneRadioButton);
             this.treatmentGroupBox.Name = "treatmentGroupBox";
             this.treatmentGroupBox.TabStop = false;
             // 
-            // treatmentFillingRadioButtion
+            // treatmentFillingRadioButton
             // 
-            resources.ApplyResources(this.treatmentFillingRadioButtion, "treatmentFillingRadioButtion");
-            this.treatmentFillingRadioButtion.Name = "treatmentFillingRadioButtion";
-            this.treatmentFillingRadioButtion.UseVisualStyleBackColor = true;
+            resources.ApplyResources(this.treatmentFillingRadioButton, "treatmentFillingRadioButton");
+            this.treatmentFillingRadioButton.Name = "treatmentFillingRadioButton";
+            this.treatmentFillingRadioButton.UseVisualStyleBackColor = true;
             // 
             // treatmentFiledRadioButton
             // 
@@ -376,7 +376,7 @@ namespace Dalritor
             resources.GetString("canalsComboBox.Items3"),
             resources.GetString("canalsComboBox.Items4")});
             this.canalsComboBox.Name = "canalsComboBox";
-            this.canalsComboBox.SelectedIndexChanged += new System.EventHandler(this.cboCanals_SelectedIndexChanged);
+            this.canalsComboBox.SelectedIndexChanged += new System.EventHandler(this.canalsComboBox_SelectedIndexChanged);
             // 
             // canal5MainFileTextBox
             // 
@@ -916,7 +916,7 @@ namespace Dalritor
             resources.ApplyResources(this.X25, "X25");
             this.X25.Name = "X25";
             this.X25.UseVisualStyleBackColor = true;
-            this.X25.CheckedChanged += new System.EventHandler(this.chkX10_2_CheckedChanged);
+            this.X25.CheckedChanged += new System.EventHandler(this.chkX25_CheckedChanged);
             // 
             // E34
             // 

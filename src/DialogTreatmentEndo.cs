@@ -65,7 +65,6 @@ namespace Dalritor
         private TextBox canal2NameTextBox;
         private TextBox canal1NameTextBox;
         private Label canalsLabel;
-        private List<int> mIDs = new List<int>();
         private Label notesLabel;
         private TextBox notesTextBox;
         private CheckedListBox detiListBox;
@@ -73,7 +72,7 @@ namespace Dalritor
         private Dalritor.UI.SlButton acceptButton;
         private Dalritor.UI.SlButton cancelButton;
         private GroupBox treatmentGroupBox;
-        private RadioButton treatmentFillingRadioButtion;
+        private RadioButton treatmentFillingRadioButton;
         private RadioButton treatmentFiledRadioButton;
         private RadioButton treatmentExtractedRadioButton;
         private RadioButton treatmentNoneRadioButton;
@@ -218,7 +217,7 @@ namespace Dalritor
             treatmentNoneRadioButton.Checked = patientEndo.Treatment == PatientEndoTreatmentType.None;
             treatmentFiledRadioButton.Checked = patientEndo.Treatment == PatientEndoTreatmentType.Filed;
             treatmentExtractedRadioButton.Checked = patientEndo.Treatment == PatientEndoTreatmentType.Extracted;
-            treatmentFillingRadioButtion.Checked = patientEndo.Treatment == PatientEndoTreatmentType.Filling;
+            treatmentFillingRadioButton.Checked = patientEndo.Treatment == PatientEndoTreatmentType.Filling;
 
             notesTextBox.Text = patientEndo.Notes;
 
@@ -258,7 +257,7 @@ namespace Dalritor
 
 
             // && binds tighter than ||, so this tests two ranges: element 31–48 or 71–85.
-            if (element >= 31 && element <= 48 || element >= 71 && element <= 85) // zub
+            if (element >= 31 && element <= 48 || element >= 71 && element <= 85) // lower jaw
             {
                 // The compare ignores case, but the replacement is always lower case, so "P"
                 // becomes "l".
@@ -282,7 +281,7 @@ namespace Dalritor
         /// Index 0 means one canal, and index n enables the rows for canals 2 to n+1. For example,
         /// index 2 enables canals 2 and 3 and disables 4 and 5.
         /// </summary>
-        private void cboCanals_SelectedIndexChanged(object sender, EventArgs e)
+        private void canalsComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The two combos set each other. SelectedIndexChanged fires only when the index
             // actually changes, so the echo back stops after one round.
@@ -385,11 +384,6 @@ namespace Dalritor
                 this.E31.Checked = false;
                 this.E32.Checked = false;
             }
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            
         }
 
         private void chkE62_CheckedChanged(object sender, EventArgs e)
@@ -528,10 +522,7 @@ namespace Dalritor
             }
         }
 
-        /// <summary>
-        /// This handler is wired to X25, not X10_2, and drives X25TextBox.
-        /// </summary>
-        private void chkX10_2_CheckedChanged(object sender, EventArgs e)
+        private void chkX25_CheckedChanged(object sender, EventArgs e)
         {
             X25TextBox.Enabled = X25.Checked;
 
@@ -610,7 +601,7 @@ namespace Dalritor
                 patientEndo.Treatment = PatientEndoTreatmentType.Filed;
             }
 
-            if (treatmentFillingRadioButtion.Checked)
+            if (treatmentFillingRadioButton.Checked)
             {
                 patientEndo.Treatment = PatientEndoTreatmentType.Filling;
             }
@@ -631,9 +622,7 @@ namespace Dalritor
                 // E77 is booked once for the first canal and E78 once per extra canal. For
                 // example, 3 canals book E77 x1 and E78 x2. With no selection the count is 0 and
                 // nothing is booked.
-                int canalCount = 0;
-
-                canalCount = canalsComboBox.SelectedIndex + 1;
+                int canalCount = canalsComboBox.SelectedIndex + 1;
                 if (canalCount > 0)
                 {
                     this.CreatePatientProcedure("E77", this.Element, 1, null, null, 0, "", "", "", "", 0.0M, 0.0M, 0, "", 0);
