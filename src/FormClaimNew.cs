@@ -209,7 +209,7 @@ namespace Dalritor
             claimProcessorToolTip.SetToolTip(claimProcessorNameLabel, claimProcessor.Description);
         }
 
-        private async void DialogDeclaration_Load(object sender, EventArgs e)
+        private async void FormClaimNew_Load(object sender, EventArgs e)
         {
             try
             {
@@ -707,7 +707,7 @@ namespace Dalritor
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "New claim(s)";
-            this.Load += new System.EventHandler(this.DialogDeclaration_Load);
+            this.Load += new System.EventHandler(this.FormClaimNew_Load);
             ((System.ComponentModel.ISupportInitialize)(this.proceduresDataGridView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.proceduresBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

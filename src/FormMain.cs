@@ -31,7 +31,6 @@ namespace Dalritor
         private bool IsMultipleAgenda;
         private System.ComponentModel.IContainer components;
 
-        // DRAWER shell
         private Dalritor.Theme.Controls.NavRail navRail;
         private Dalritor.Theme.Controls.TopContextBar topBar;
         private string currentSection = "agenda";
@@ -51,7 +50,7 @@ namespace Dalritor
             InitializeComponent();
             DoubleBuffered = true;
 
-            // TOTALLY REMOVE THE 'SUNKEN' CLIENT EDGE (Safe version)
+            // Remove the sunken client edge of the MDI client.
             foreach (Control c in Controls)
             {
                 // Only the first MdiClient is changed; the loop stops after it.
@@ -76,12 +75,11 @@ namespace Dalritor
             // must allow for that.
             Context = SynchronizationContext.Current;
 
-            // DRAWER shell
             BuildShell();
             Dalritor.Theme.ThemeManager.Apply(this);
             Padding = new Padding(0);
 
-            // STEALTH REFRESH ACTION
+            // Lets a plug-in refresh the open chart.
             Plugin.RegisterAction("refresh_chart", (args) =>
             {
                 // Only an int first argument counts; a boxed long or a string id is ignored
@@ -110,7 +108,6 @@ namespace Dalritor
         private const int GWL_EXSTYLE = -20;
         private const int WS_EX_CLIENTEDGE = 0x00000200;
 
-        // ============ DRAWER shell: NavRail + TopContextBar =================
         private FormWindowState lastObservedState = FormWindowState.Maximized;
 
         /// <summary>
@@ -329,7 +326,7 @@ namespace Dalritor
             }
 
             // Parameterless constructor only.
-            f = (Form)Activator.CreateInstance<T>();
+            f = Activator.CreateInstance<T>();
             f.MdiParent = this;
             PrepChild(f);
             f.Show();
@@ -359,7 +356,7 @@ namespace Dalritor
         /// With no user signed in, the window hides, shows the login modally and closes itself on
         /// cancel.
         /// </summary>
-        private void MainForm_Load(object sender, EventArgs e)
+        private void FormMain_Load(object sender, EventArgs e)
         {
             // Show login form if user is not logged in
             if (Program.User == null)
@@ -471,7 +468,7 @@ namespace Dalritor
             Text = "VelviRel";
             WindowState = FormWindowState.Maximized;
             FormClosing += FormMain_FormClosing;
-            Load += MainForm_Load;
+            Load += FormMain_Load;
             ResumeLayout(false);
             PerformLayout();
         }
