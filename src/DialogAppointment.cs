@@ -158,7 +158,7 @@ namespace Dalritor
             AgendaLayout.ReplaceWithPill(cancelButton, false);
             AgendaLayout.CardifyGroup(patientGroupBox, "Patient");
 
-            // gender picture box (vektorski)
+            // gender picture box, drawn as a glyph
             genderPictureBox.Image = RenderGenderGlyph(0);
 
             try

@@ -8,7 +8,6 @@ namespace Dalritor;
 
 public class DialogUser : FormBaseEx
 {
-    private int claimType;
     private System.ComponentModel.IContainer components;
     private TextBox nameTextBox;
     private TextBox usernameTextBox;

@@ -31,8 +31,8 @@ namespace Dalritor
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (var pen = new SolidBrush(ThemeManager.Petrol))
-                e.Graphics.FillRectangle(pen, new Rectangle(0, 0, ClientSize.Width, 5));
+            using (var brush = new SolidBrush(ThemeManager.Petrol))
+                e.Graphics.FillRectangle(brush, new Rectangle(0, 0, ClientSize.Width, 5));
         }
 
         protected virtual void Error(string message, Control control = null)
